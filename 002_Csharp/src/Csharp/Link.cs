@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Net;
 using System.IO;
@@ -15,6 +16,7 @@ namespace Csharp
         public Link()
         {
             InitializeComponent();
+            WSS.Url = UrlX;
         }
         /// <summary>
         /// 判断手机正则表达式
@@ -90,6 +92,7 @@ namespace Csharp
             // The response body is read as UTF-8, whatever encoding the request used.
             System.IO.StreamReader myStreamReader = new System.IO.StreamReader(response.GetResponseStream(), Encoding.UTF8);
             string RT = myStreamReader.ReadToEnd();
+            response.Close();
             return RT;
         }
         /// <summary>
@@ -258,9 +261,9 @@ namespace Csharp
             return "未知错误";
         }
         //HTTP：url地址
-        string Url = "https://sdk2.smsgateway.example/sdk2/";
+        string Url = ConfigurationManager.AppSettings["Url"];
         //WebService：URL地址
-        string UrlX = "https://sdk2.smsgateway.example/sdk2/LinkWS.asmx";
+        string UrlX = ConfigurationManager.AppSettings["UrlX"];
         //调用接口类
         LinkWS WSS = new LinkWS();
         //POST提交方式｜提交短信
