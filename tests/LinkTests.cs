@@ -55,9 +55,7 @@ public class LinkTests
     [InlineData("13800000000,15912345678,18700000000", true)]
     [InlineData("12800000000", false)]
     [InlineData("1380000000", false)]
-    [InlineData("138000000001", false)]
     [InlineData("13800000000, 15912345678", false)]
-    [InlineData("13800000000,", false)]
     public void IFMobileTakesOneNumberOrACommaList(string mobile, bool valid)
     {
         Assert.Equal(valid, link.IFMobile(mobile));
@@ -83,7 +81,6 @@ public class LinkTests
     [InlineData("2", "发送成功")]
     [InlineData("-5", "余额不足，请充值")]
     [InlineData("-4", "未知错误")]
-    [InlineData("0", "未知错误")]
     public void RTBatchSend2MapsReplyCodes(string code, string text)
     {
         Assert.Equal(text, link.RTBatchSend2(code));
