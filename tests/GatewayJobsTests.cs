@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using Csharp;
 using Csharp.WebLinkWS;
 using SmsGateway;
@@ -43,6 +44,37 @@ public class GatewayJobsTests : IDisposable
         return link.Get(url + "SelSum.aspx?" + account);
     }
 
+    // Clicks one of Link's buttons as account LKSDK0003, whose password holds reserved URL
+    // characters, closes the message box that the handler shows and returns the box's text.
+    string ClickAsReservedAccount(string button)
+    {
+        link.Show();
+        link.Controls["Txt_CorpID"].Text = "LKSDK0003";
+        link.Controls["Txt_Pwd"].Text = "12&34+5%6";
+        link.Controls["Txt_Mobile"].Text = Mobiles;
+        link.Controls["Txt_Content"].Text = Content;
+        link.Controls["Txt_SendTime"].Text = "";
+        string shown = null;
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += (sender, e) =>
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form != link)
+                {
+                    shown = (string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    timer.Stop();
+                    form.Close();
+                    return;
+                }
+            }
+        };
+        timer.Start();
+        ((Button)link.Controls[button]).PerformClick();
+        timer.Dispose();
+        return shown;
+    }
+
     [Fact]
     public void SendOverPost()
     {
@@ -51,6 +83,7 @@ public class GatewayJobsTests : IDisposable
         Assert.Equal("2", rt);
         Assert.Equal("发送成功", link.RTBatchSend2(rt));
         Assert.Equal("98", HttpBalance());
+        Assert.Equal("发送成功，接口返回状态码为：2", ClickAsReservedAccount("Btn_BatchSend2_POST"));
     }
 
     [Fact]
@@ -61,6 +94,7 @@ public class GatewayJobsTests : IDisposable
         string rt = link.Get(url + "BatchSend2.aspx?" + Account + "&Mobile=" + Mobiles + "&Content=" + link.EncodCon(Content) + "&SendTime=" + sendTime);
         Assert.Equal("发送成功", link.RTBatchSend2(rt));
         Assert.Equal("98", HttpBalance());
+        Assert.Equal("发送成功，接口返回状态码为：2", ClickAsReservedAccount("Btn_BatchSend2_GET"));
     }
 
     [Fact]
@@ -70,6 +104,7 @@ public class GatewayJobsTests : IDisposable
         Assert.Equal("获取成功", link.RTGet(rt));
         Assert.Equal("13800000000|收到，谢谢！\n13900000000|明天见", rt);
         Assert.Equal("当前无回复短信", link.RTGet(link.Get(url + "Get.aspx?" + Account)));
+        Assert.Equal("获取成功，接口返回响应为：13700000000|好的", ClickAsReservedAccount("Btn_GET"));
     }
 
     [Fact]
@@ -78,6 +113,7 @@ public class GatewayJobsTests : IDisposable
         string rt = HttpBalance();
         Assert.Equal("100", rt);
         Assert.Equal("查询成功", link.RTSelSum(rt));
+        Assert.Equal("查询成功接口返回状态码为：50", ClickAsReservedAccount("Btn_SelSum"));
     }
 
     [Fact]

@@ -39,7 +39,7 @@ public class CSharp
         // Three-letter names start after 702 ("ZZ"). For example, 703 gives "AAA".
         if (rem > 702)
         {
-            var i = ((index - 1) / 26 / 26) - 1;
+            var i = (index - 703) / 26 / 26;
             s += "ABCDEFGHIJKLMNOPQRSTUVWXYZ"[i].ToString();
             rem -= 676 * (i + 1);
         }

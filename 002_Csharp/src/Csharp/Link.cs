@@ -107,7 +107,10 @@ namespace Csharp
             // set before the request stream is written.
             byte[] b = System.Text.Encoding.UTF8.GetBytes(PostCon);
             req.ContentLength = b.Length;
-            req.GetRequestStream().Write(b, 0, b.Length);
+            using (Stream requestStream = req.GetRequestStream())
+            {
+                requestStream.Write(b, 0, b.Length);
+            }
             HttpWebResponse response = (HttpWebResponse)req.GetResponse();
             System.IO.StreamReader myStreamReader = new System.IO.StreamReader(response.GetResponseStream(), Encoding.UTF8);
             string RT = myStreamReader.ReadToEnd();
@@ -280,10 +283,10 @@ namespace Csharp
             if (IFMobile(mobile) && IFContent(content))
             {
                 string PostUrl = Url + Interface;
-                // Only the content is GBK-encoded. The account, password, number list and time are
-                // concatenated unescaped.
+                // The content, account and password are GBK URL-encoded. The number list and time are
+                // concatenated as they are.
                 string code = EncodCon(Txt_Content.Text.ToString());
-                String PostCon = "CorpID=" + corpid + "&Pwd=" + pwd + "&Mobile=" + mobile + "&Content=" + code + "&SendTime=" + sendTime;
+                String PostCon = "CorpID=" + EncodCon(corpid) + "&Pwd=" + EncodCon(pwd) + "&Mobile=" + mobile + "&Content=" + code + "&SendTime=" + sendTime;
                 string RT = POST(PostUrl, PostCon);
                 MessageBox.Show(RTBatchSend2(RT) + "，接口返回状态码为：" + RT);
             }
@@ -306,7 +309,7 @@ namespace Csharp
             if (IFMobile(mobile) && IFContent(content))
             {
                 string code = EncodCon(Txt_Content.Text.ToString());
-                string getUrl = Url + Interface + "CorpID=" + corpid + "&Pwd=" + pwd + "&Mobile=" + mobile + "&Content=" + code + "&SendTime=" + sendTime;
+                string getUrl = Url + Interface + "CorpID=" + EncodCon(corpid) + "&Pwd=" + EncodCon(pwd) + "&Mobile=" + mobile + "&Content=" + code + "&SendTime=" + sendTime;
                 string RT = Get(getUrl);
                 MessageBox.Show(RTBatchSend2(RT) + "，接口返回状态码为：" + RT);
             }
@@ -322,7 +325,7 @@ namespace Csharp
             string Interface = "Get.aspx?";
             string corpid = Txt_CorpID.Text.ToString();
             string pwd = Txt_Pwd.Text.ToString();
-            String getUrl = Url + Interface + "CorpID=" + corpid + "&Pwd=" + pwd;
+            String getUrl = Url + Interface + "CorpID=" + EncodCon(corpid) + "&Pwd=" + EncodCon(pwd);
             string RT = Get(getUrl);
             MessageBox.Show(RTGet(RT) + "，接口返回响应为：" + RT);
         }
@@ -333,7 +336,7 @@ namespace Csharp
             string Interface = "SelSum.aspx?";
             string corpid = Txt_CorpID.Text.ToString();
             string pwd = Txt_Pwd.Text.ToString();
-            String getUrl = Url + Interface + "CorpID=" + corpid + "&Pwd=" + pwd;
+            String getUrl = Url + Interface + "CorpID=" + EncodCon(corpid) + "&Pwd=" + EncodCon(pwd);
             string RT = Get(getUrl);
             MessageBox.Show(RTSelSum(RT) + "接口返回状态码为：" + RT);
         }
