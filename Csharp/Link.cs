@@ -42,21 +42,21 @@ namespace Csharp
             else if (Mobile.Length > 11 && Mobile.Contains(","))
             {
                 //多手机格式，以,分割
-                int lenth = 0;
+                int count = 0;
                 // Items are not trimmed, so "13800000000, 13900000000" fails on the space. A
                 // trailing comma leaves an empty item that matches neither pattern, so the whole
                 // list is rejected.
-                string[] cel = Mobile.Split(',');
+                string[] mobiles = Mobile.Split(',');
                 //逐一判断循环中格式
-                foreach (string item in cel)
+                foreach (string item in mobiles)
                 {
-                    if (rx.IsMatch(item.ToString()) && rx1.IsMatch(item.ToString()))
+                    if (rx.IsMatch(item) && rx1.IsMatch(item))
                     {
-                        lenth++;
+                        count++;
                     }
                 }
                 //判断循环后正确的格式数与循环次数是否相等，相等则为true，否则false。
-                if (lenth == cel.Length)
+                if (count == mobiles.Length)
                 {
                     return true;
                 }
@@ -117,7 +117,6 @@ namespace Csharp
             response.Close();
             myStreamReader.Close();
             req.Abort();
-            response.Close();
             return RT;
         }
         /// <summary>
@@ -128,8 +127,7 @@ namespace Csharp
             // The content is URL-encoded from GBK bytes, not UTF-8. Each Chinese character is two
             // GBK bytes, so it becomes six characters such as %XX%XX.
             byte[] b = Encoding.GetEncoding("GBK").GetBytes(Content);
-            string coding = HttpUtility.UrlEncode(b);//编码格式
-            return coding;
+            return HttpUtility.UrlEncode(b);//编码格式
         }
         /// <summary>
         /// 请求接口返回内容判断
@@ -177,7 +175,7 @@ namespace Csharp
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show("参数输入有误，请检查！");
             }
@@ -220,7 +218,7 @@ namespace Csharp
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show("参数输入有误，请检查！");
             }
@@ -257,7 +255,7 @@ namespace Csharp
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show("参数输入有误，请检查！");
             }
@@ -274,18 +272,18 @@ namespace Csharp
         {
             //接口地址
             string Interface = "BatchSend2.aspx?";
-            string corpid = Txt_CorpID.Text.ToString();
-            string pwd = Txt_Pwd.Text.ToString();
-            string mobile = Txt_Mobile.Text.ToString();
-            string content = Txt_Content.Text.ToString();
-            string sendTime = Txt_SendTime.Text.ToString();
+            string corpid = Txt_CorpID.Text;
+            string pwd = Txt_Pwd.Text;
+            string mobile = Txt_Mobile.Text;
+            string content = Txt_Content.Text;
+            string sendTime = Txt_SendTime.Text;
             // Validation runs first, so invalid numbers or content never reach the network.
             if (IFMobile(mobile) && IFContent(content))
             {
                 string PostUrl = Url + Interface;
                 // The content, account and password are GBK URL-encoded. The number list and time are
                 // concatenated as they are.
-                string code = EncodCon(Txt_Content.Text.ToString());
+                string code = EncodCon(content);
                 String PostCon = "CorpID=" + EncodCon(corpid) + "&Pwd=" + EncodCon(pwd) + "&Mobile=" + mobile + "&Content=" + code + "&SendTime=" + sendTime;
                 string RT = POST(PostUrl, PostCon);
                 MessageBox.Show(RTBatchSend2(RT) + "，接口返回状态码为：" + RT);
@@ -300,15 +298,15 @@ namespace Csharp
         {
             //接口地址
             string Interface = "BatchSend2.aspx?";
-            string corpid = Txt_CorpID.Text.ToString();
-            string pwd = Txt_Pwd.Text.ToString();
-            string mobile = Txt_Mobile.Text.ToString();
-            string content = Txt_Content.Text.ToString();
-            string sendTime = Txt_SendTime.Text.ToString();
+            string corpid = Txt_CorpID.Text;
+            string pwd = Txt_Pwd.Text;
+            string mobile = Txt_Mobile.Text;
+            string content = Txt_Content.Text;
+            string sendTime = Txt_SendTime.Text;
             // The same checks apply as in the POST path; only the transport differs.
             if (IFMobile(mobile) && IFContent(content))
             {
-                string code = EncodCon(Txt_Content.Text.ToString());
+                string code = EncodCon(content);
                 string getUrl = Url + Interface + "CorpID=" + EncodCon(corpid) + "&Pwd=" + EncodCon(pwd) + "&Mobile=" + mobile + "&Content=" + code + "&SendTime=" + sendTime;
                 string RT = Get(getUrl);
                 MessageBox.Show(RTBatchSend2(RT) + "，接口返回状态码为：" + RT);
@@ -323,8 +321,8 @@ namespace Csharp
         {
             //接口地址
             string Interface = "Get.aspx?";
-            string corpid = Txt_CorpID.Text.ToString();
-            string pwd = Txt_Pwd.Text.ToString();
+            string corpid = Txt_CorpID.Text;
+            string pwd = Txt_Pwd.Text;
             String getUrl = Url + Interface + "CorpID=" + EncodCon(corpid) + "&Pwd=" + EncodCon(pwd);
             string RT = Get(getUrl);
             MessageBox.Show(RTGet(RT) + "，接口返回响应为：" + RT);
@@ -334,8 +332,8 @@ namespace Csharp
         {
             //接口地址
             string Interface = "SelSum.aspx?";
-            string corpid = Txt_CorpID.Text.ToString();
-            string pwd = Txt_Pwd.Text.ToString();
+            string corpid = Txt_CorpID.Text;
+            string pwd = Txt_Pwd.Text;
             String getUrl = Url + Interface + "CorpID=" + EncodCon(corpid) + "&Pwd=" + EncodCon(pwd);
             string RT = Get(getUrl);
             MessageBox.Show(RTSelSum(RT) + "接口返回状态码为：" + RT);
@@ -344,11 +342,11 @@ namespace Csharp
         //WebService提交短信
         private void Btn_WbsSend_Click(object sender, EventArgs e)
         {
-            string corpid = Txt_CorpID.Text.ToString();
-            string pwd = Txt_Pwd.Text.ToString();
-            string mobile = Txt_Mobile.Text.ToString();
-            string content = Txt_Content.Text.ToString();
-            string sendTime = Txt_SendTime.Text.ToString();
+            string corpid = Txt_CorpID.Text;
+            string pwd = Txt_Pwd.Text;
+            string mobile = Txt_Mobile.Text;
+            string content = Txt_Content.Text;
+            string sendTime = Txt_SendTime.Text;
             if (IFMobile(mobile) && IFContent(content))
             {
                 // The SOAP call receives the raw content with no GBK or URL encoding. The empty
@@ -365,16 +363,16 @@ namespace Csharp
         //WebService获取回复
         private void Btn_WbsGET_Click(object sender, EventArgs e)
         {
-            string corpid = Txt_CorpID.Text.ToString();
-            string pwd = Txt_Pwd.Text.ToString();
+            string corpid = Txt_CorpID.Text;
+            string pwd = Txt_Pwd.Text;
             string RT = WSS.Get(corpid, pwd);
             MessageBox.Show(RTGet(RT) + "，接口返回响应为：" + RT);
         }
         //WebService查询余额
         private void Btn_WbsSelSum_Click(object sender, EventArgs e)
         {
-            string corpid = Txt_CorpID.Text.ToString();
-            string pwd = Txt_Pwd.Text.ToString();
+            string corpid = Txt_CorpID.Text;
+            string pwd = Txt_Pwd.Text;
             // The service returns an int, so it is converted to text to reuse the same code
             // mapping as the HTTP path.
             int RT = WSS.SelSum(corpid, pwd);
@@ -385,8 +383,7 @@ namespace Csharp
         {
             // This format matches the hint under the field. For example, 2017-10-01 09:01:01
             // becomes 20171001090101.
-            string ds = Dt_SendTime.Value.ToString("yyyyMMddHHmmss");
-            Txt_SendTime.Text = ds;
+            Txt_SendTime.Text = Dt_SendTime.Value.ToString("yyyyMMddHHmmss");
         }
     }
 }
